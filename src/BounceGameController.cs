@@ -221,8 +221,8 @@ public class BounceGameController : MonoBehaviour {
 			deathCounter = 0;
 			CompleteLevel();
 
-			// CheckWorld runs after CompleteLevel has advanced levelNum, so its 31 and 61 checks
-			// mean that level 30 or level 60 was just cleared.
+			// CheckWorld runs after CompleteLevel has advanced levelNum, so its 31, 61 and 91 checks
+			// mean that level 30, 60 or 90 was just cleared.
 			bool worldIsChanged = CheckWorld();
 			// The 0.5 s pause uses scaled time, so it stalls while the game is paused.
 			yield return new WaitForSeconds(0.5f);
@@ -262,7 +262,7 @@ public class BounceGameController : MonoBehaviour {
 		else if (levelNum == 61){
 			gameData.GetComponent<GameData>().cutsceneId = 22;}
 		else if (levelNum == 91){
-			gameData.GetComponent<GameData>().cutsceneId = 33;}
+			gameData.GetComponent<GameData>().cutsceneId = 32;}
 	}
 
 	void CompleteLevel () {
@@ -294,6 +294,10 @@ public class BounceGameController : MonoBehaviour {
 			// Unlike the level 31 case, world 3 is set with no unlock check.
 			worldNum = 3;
 			gameData.GetComponent<GameData>().currentWorld = worldNum;
+			return true;
+		}
+		else if (levelNum == 91) {
+			// Level 90 was the last: the world stays 3 and the closing cutscene plays.
 			return true;
 		}
 		else {

@@ -6,6 +6,14 @@ using UnityEngine;
 /// </summary>
 public class EventsManager : MonoBehaviour
 {
+    /// <summary>
+    /// Numbers of the in-app products. DeveloperUnlock is the world pack that opens worlds 2 and 3.
+    /// </summary>
+    public enum productEnum
+    {
+        DeveloperUnlock = 1,
+    }
+
     #region Event Declarations
 
     public delegate void DataSaveDataHandler();
