@@ -34,7 +34,7 @@ public static class Scenes
 		Engine.AddPrefab("Bounce/BouncePlayer", Player);
 		Engine.AddPrefab("Bounce/BounceTarget", () => Target("BounceTarget"));
 		Engine.AddPrefab("Bounce/BounceTargetTutorial", () => Target("BounceTargetTutorial"));
-		Engine.AddPrefab("Bounce/DeathPoop", () => Sprite("DeathPoop", null, 0, 0));
+		Engine.AddPrefab("Bounce/DeathPoop", () => Cleared(Sprite("DeathPoop", null, 0, 0)));
 		Engine.AddPrefab("Cutscene/cutscenePanel", () => Sprite("cutscenePanel", null, 0, 0));
 		Engine.AddPrefab("Cutscene/cutsceneAnimatedPanel", () => { GameObject g = Obj("cutsceneAnimatedPanel", null, 0, 0); g.AddComponent<tk2dAnimatedSprite>(); return g; });
 		Engine.prefabMaker = Item;
@@ -306,9 +306,18 @@ public static class Scenes
 		return g;
 	}
 
+	/// <summary>
+	/// A level object: BounceItemController, standing still, removes it when the level clears.
+	/// </summary>
+	static GameObject Cleared(GameObject g)
+	{
+		g.AddComponent<BounceItemController>();
+		return g;
+	}
+
 	static GameObject Target(string name)
 	{
-		GameObject g = Sprite(name, null, 0, 0);
+		GameObject g = Cleared(Sprite(name, null, 0, 0));
 		g.tag = "Bounce Target";
 		Box(g, 14, 14);
 		return g;

@@ -307,18 +307,25 @@ namespace UnityEngine
 			foreach (Routine r in routines) if (r.owner == b) r.done = true;
 		}
 
+		/// <summary>
+		/// Start for every enabled script not yet started, also those made by another's Start.
+		/// </summary>
 		static void RunStarts()
 		{
-			foreach (GameObject g in objects.ToArray())
-				foreach (Component c in g.components.ToArray())
-				{
-					MonoBehaviour b = c as MonoBehaviour;
-					if (b != null && b.enabledNow && !b.started)
+			for (bool more = true; more; )
+			{
+				more = false;
+				foreach (GameObject g in objects.ToArray())
+					foreach (Component c in g.components.ToArray())
 					{
-						b.started = true;
-						Send(b, "Start", null);
+						MonoBehaviour b = c as MonoBehaviour;
+						if (b != null && b.enabledNow && !b.started)
+						{
+							b.started = more = true;
+							Send(b, "Start", null);
+						}
 					}
-				}
+			}
 		}
 
 		static void Broadcast(string message, object value, bool startedOnly)
