@@ -48,14 +48,14 @@ public class GoogleIAB
 	public static void init(string publicKey)
 	{
 		Say("init");
-		Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.billingSupportedEvent));
+		Engine.Later(() => GoogleIABManager.BillingSupported());
 	}
 
 	public static void queryInventory(string[] skus)
 	{
 		Say("query " + string.Join(", ", skus));
 		List<GooglePurchase> owned = skus.Where(held.Contains).Select(Purchase).ToList();
-		Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.queryInventorySucceededEvent, owned, new List<GoogleSkuInfo>()));
+		Engine.Later(() => GoogleIABManager.QuerySucceeded(owned));
 	}
 
 	public static void purchaseProduct(string sku)
@@ -64,20 +64,20 @@ public class GoogleIAB
 		{
 			Say("purchase " + sku + ": paid");
 			held.Add(sku);
-			Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.purchaseSucceededEvent, Purchase(sku)));
+			Engine.Later(() => GoogleIABManager.PurchaseSucceeded(Purchase(sku)));
 		}
 		else
 		{
 			Say("purchase " + sku + ": not paid");
-			Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.purchaseFailedEvent, "Purchase not paid"));
+			Engine.Later(() => GoogleIABManager.PurchaseFailed("Purchase not paid"));
 		}
 	}
 
 	public static void consumeProduct(string sku)
 	{
 		Say("consume " + sku);
-		if (held.Remove(sku)) Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.consumePurchaseSucceededEvent, Purchase(sku)));
-		else Engine.Later(() => GoogleIABManager.Raise(GoogleIABManager.consumePurchaseFailedEvent, "Item not owned"));
+		if (held.Remove(sku)) Engine.Later(() => GoogleIABManager.ConsumeSucceeded(Purchase(sku)));
+		else Engine.Later(() => GoogleIABManager.ConsumeFailed("Item not owned"));
 	}
 
 	internal static void Reset()
@@ -87,19 +87,24 @@ public class GoogleIAB
 	}
 }
 
+/// <summary>
+/// The plugin's answers, raised by GoogleIAB on a later frame.
+/// </summary>
 public class GoogleIABManager
 {
-	public static Action billingSupportedEvent;
-	public static Action<string> billingNotSupportedEvent;
-	public static Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
-	public static Action<string> queryInventoryFailedEvent;
-	public static Action<GooglePurchase> purchaseSucceededEvent;
-	public static Action<string> purchaseFailedEvent;
-	public static Action<GooglePurchase> consumePurchaseSucceededEvent;
-	public static Action<string> consumePurchaseFailedEvent;
+	public static event Action billingSupportedEvent;
+	public static event Action<string> billingNotSupportedEvent;
+	public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
+	public static event Action<string> queryInventoryFailedEvent;
+	public static event Action<GooglePurchase> purchaseSucceededEvent;
+	public static event Action<string> purchaseFailedEvent;
+	public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
+	public static event Action<string> consumePurchaseFailedEvent;
 
-	internal static void Raise(Delegate handlers, params object[] args)
-	{
-		if (handlers != null) handlers.DynamicInvoke(args);
-	}
+	internal static void BillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
+	internal static void QuerySucceeded(List<GooglePurchase> owned) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(owned, new List<GoogleSkuInfo>()); }
+	internal static void PurchaseSucceeded(GooglePurchase purchase) { if (purchaseSucceededEvent != null) purchaseSucceededEvent(purchase); }
+	internal static void PurchaseFailed(string error) { if (purchaseFailedEvent != null) purchaseFailedEvent(error); }
+	internal static void ConsumeSucceeded(GooglePurchase purchase) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(purchase); }
+	internal static void ConsumeFailed(string error) { if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(error); }
 }

@@ -130,7 +130,7 @@ namespace UnityEngine
 				if (a.Value >= frameCount) continue;
 				later.Remove(a);
 				try { a.Key(); }
-				catch (Exception e) { Debug.LogError((e.InnerException ?? e).ToString()); }
+				catch (Exception e) { Debug.LogError(e.ToString()); }
 			}
 			RunDestroys();
 			if (pendingLevel != null)

@@ -31,7 +31,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { Engine.destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); }
 		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object obj) { ((obj as Component) != null ? ((Component)obj).gameObject : (GameObject)obj).keep = true; }
+		public static void DontDestroyOnLoad(Object obj) { (obj as GameObject ?? ((Component)obj).gameObject).keep = true; }
 
 		/// <summary>
 		/// Live, active objects of the type; the array's element type is that type.
