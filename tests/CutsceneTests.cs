@@ -88,17 +88,13 @@ public class CutsceneTests
 		Assert.Equal("31", Game.Text(game.Find("uiLevel")));
 
 		game.Data.completedLevels.Add(60);
-		game.Press("pause");
-		game.Press("quit");
-		game.Press("buttonStart");
+		game.QuitAndStart();
 		Assert.Equal("level_logo_2", Game.Sprite(game.Find("worldLogo")));
 		game.Wait(0.6f);
 		game.Tap(-108, -24);
 		Assert.Equal(21, game.Data.cutsceneId);
 		game.Press("skip");
-		game.Press("pause");
-		game.Press("quit");
-		game.Press("buttonStart");
+		game.QuitAndStart();
 		game.Tap(100, -64);
 		Assert.Equal("level_logo_3", Game.Sprite(game.Find("worldLogo")));
 		game.Wait(0.6f);

@@ -44,6 +44,17 @@ public class Game
 	public void Wait(float seconds) { Engine.Run(seconds); }
 
 	/// <summary>
+	/// From gameplay: pause, quit to the splash screen and start again, which leads to level select
+	/// once level 0 is recorded.
+	/// </summary>
+	public void QuitAndStart()
+	{
+		Press("pause");
+		Press("quit");
+		Press("buttonStart");
+	}
+
+	/// <summary>
 	/// A short tap on the screen point over a world position.
 	/// </summary>
 	public void Tap(float x, float y)

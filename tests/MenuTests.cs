@@ -79,18 +79,14 @@ public class MenuTests
 		Assert.Equal("Gameplay", game.Scene);
 		Assert.Equal("2", Game.Text(game.Find("uiLevel")));
 
-		game.Press("pause");
-		game.Press("quit");
-		game.Press("buttonStart");
+		game.QuitAndStart();
 		game.Wait(0.6f);
 		game.Tap(-108, -24);
 		Assert.Equal("Cutscene", game.Scene);
 		Assert.Equal(11, game.Data.cutsceneId);
 
 		game.Press("skip");
-		game.Press("pause");
-		game.Press("quit");
-		game.Press("buttonStart");
+		game.QuitAndStart();
 		game.Tap(100, -64);
 		Assert.Equal("Cutscene", game.Scene);
 		Assert.Equal(13, game.Data.cutsceneId);

@@ -38,9 +38,7 @@ public class StartTests
 		Assert.Equal("Gameplay", game.Scene);
 		Assert.Equal("1", Game.Text(game.Find("uiLevel")));
 
-		game.Press("pause");
-		game.Press("quit");
-		game.Press("buttonStart");
+		game.QuitAndStart();
 		Assert.Equal("LevelSelect", game.Scene);
 		game.Press("back");
 		game.Press("buttonShop");

@@ -51,10 +51,6 @@ namespace UnityEngine
 		}
 
 		internal object MemberwiseCopy() { return MemberwiseClone(); }
-
-		public override bool Equals(object o) { return base.Equals(o); }
-		public override int GetHashCode() { return base.GetHashCode(); }
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
@@ -64,8 +60,6 @@ namespace UnityEngine
 		internal bool keep;
 		internal bool live;
 		internal List<Component> components = new List<Component>();
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name) : this(name, true) { }
 

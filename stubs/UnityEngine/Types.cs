@@ -10,7 +10,6 @@ namespace UnityEngine
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
-		public override string ToString() { return "(" + x + ", " + y + ")"; }
 	}
 
 	public struct Vector3
@@ -24,7 +23,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 
 		public static float Distance(Vector3 a, Vector3 b)
 		{
@@ -38,11 +36,11 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// A turn about z, which is all a 2D game uses; x, y, z and w are the quaternion's parts.
+	/// A turn about z, which is all a 2D game uses; z is the quaternion's z part.
 	/// </summary>
 	public struct Quaternion
 	{
-		public float x, y, z, w;
+		public float z;
 		internal float angle;
 
 		public static Quaternion Euler(float x, float y, float z)
@@ -50,7 +48,6 @@ namespace UnityEngine
 			Quaternion q = new Quaternion();
 			double half = z * Math.PI / 360.0;
 			q.z = (float)Math.Sin(half);
-			q.w = (float)Math.Cos(half);
 			q.angle = z;
 			return q;
 		}
