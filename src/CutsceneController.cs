@@ -277,6 +277,7 @@ public class CutsceneController : MonoBehaviour {
 			// Saving happens before the success text appears, so the unlock persists even if the
 			// player quits at that moment.
 			EventsManager.DataSaveData();
+			EventsManager.AnalyticsBusPassBought();
 			
 			transactionText.GetComponent<tk2dTextMesh>().text = Localization.instance.Get("unlockSuccess").Replace("\\n", "\n");
 			transactionText.GetComponent<tk2dTextMesh>().Commit();

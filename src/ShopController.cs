@@ -187,6 +187,7 @@ public class ShopController : MonoBehaviour {
 				gameData.GetComponent<GameData>().unlockedWorlds.Add(3);
 			}
 			EventsManager.DataSaveData();
+			EventsManager.AnalyticsBusPassBought();
 			transactionText.GetComponent<tk2dTextMesh>().text = Localization.instance.Get("unlockSuccess").Replace("\\n", "\n");
 			transactionText.GetComponent<tk2dTextMesh>().Commit();
 			transactionOkay.SetActiveRecursively(true);

@@ -72,10 +72,12 @@ public class CutsceneTests
 		game.Press("dialogButtonOkay");
 		Assert.Equal("SplashScreen", game.Scene);
 		Assert.Equal(new[] { 1 }, game.Data.unlockedWorlds);
+		Assert.DoesNotContain("Bus Pass is Bought", game.Printed);
 
 		GoogleIAB.recordTestPurchase(WorldPack);
 		OpenOffer(game);
 		Assert.Equal(Game.Say("unlockSuccess"), Game.Text(game.Child("transactionBox", "TextMesh")));
+		Assert.Contains("[analytics] event \"Bus Pass is Bought\"", game.Printed);
 		Assert.Equal(new[] { 1, 2, 3 }, game.Data.unlockedWorlds);
 		Assert.Equal(new[] { 1, 2, 3 }, ES2.LoadList<int>("unlockedWorlds"));
 		game.Press("dialogButtonOkay");

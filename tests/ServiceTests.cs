@@ -5,7 +5,7 @@ using Xunit;
 public class ServiceTests
 {
 	[Fact]
-	public void AnalyticsTimesEachSceneAndClosesTheSessionWhilePaused()
+	public void AnalyticsTimesEachSceneAndClosesTheSessionWhilePausedOrQuit()
 	{
 		Game game = new Game();
 		game.Press("buttonShop");
@@ -24,6 +24,16 @@ public class ServiceTests
 		int sessions = game.Printed.Split("start session").Length;
 		Engine.Pause(false);
 		Assert.Equal(sessions, game.Printed.Split("start session").Length);
+
+		game.Press("buttonStart");
+		game.Press("skip");
+		Vector3 at = game.Find("BouncePlayer(Clone)").transform.position;
+		Engine.Pause(true);
+		game.Wait(2f);
+		Assert.Equal(at, game.Find("BouncePlayer(Clone)").transform.position);
+		Engine.Pause(false);
+		Application.Quit();
+		Assert.EndsWith("[analytics] end \"Scene: Gameplay\"\n", game.Printed.Replace("\r", ""));
 	}
 
 	[Fact]

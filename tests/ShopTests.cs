@@ -7,7 +7,7 @@ public class ShopTests
 	static int Item(Game game) { return game.Find("ShopController").GetComponent<ShopController>().currentItem; }
 
 	[Fact]
-	public void BrowsingWrapsByEligibilityAndTheBusPassEndsUnpaid()
+	public void BrowsingWrapsByEligibilityAndTheBusPassUnlocksOnlyWhenPaid()
 	{
 		Game game = new Game();
 		game.Press("buttonShop");
@@ -47,6 +47,16 @@ public class ShopTests
 		game.Press("dialogButtonOkay");
 		Assert.False(game.Child("ShopController", "transactionBox").active);
 		Assert.Equal(new[] { 1 }, game.Data.unlockedWorlds);
+
+		GoogleIAB.recordTestPurchase("com.fentaza.bounce.unlockworlds1");
+		game.Press("busPass");
+		game.Press("yes");
+		game.Wait(0.2f);
+		Assert.Equal(Game.Say("unlockSuccess"), Game.Text(game.Child("transactionBox", "TextMesh")));
+		Assert.Equal(new[] { 1, 2, 3 }, ES2.LoadList<int>("unlockedWorlds"));
+		Assert.Contains("[analytics] event \"Bus Pass is Bought\"", game.Printed);
+		Assert.Equal(1, Item(game));
+		Assert.True(game.Find("shopItem1").active);
 	}
 
 	[Fact]

@@ -29,6 +29,7 @@ namespace UnityEngine
 		static string pendingLevel;
 		static double clock, fixedClock;
 		static int frameCount;
+		static bool paused;
 
 		/// <summary>
 		/// Makes the prefab for a Resources path that no AddPrefab registered, or returns null.
@@ -57,7 +58,7 @@ namespace UnityEngine
 			objects.Clear(); destroyQueue.Clear(); routines.Clear(); later.Clear();
 			scenes.Clear(); sceneOrder.Clear(); prefabs.Clear(); touching.Clear();
 			prefabMaker = null; pendingLevel = null; pending = null;
-			clock = fixedClock = 0; frameCount = 0; hasQuit = false; loadedLevel = "";
+			clock = fixedClock = 0; frameCount = 0; hasQuit = paused = false; loadedLevel = "";
 			Time.time = 0f; Time.timeScale = 1f; Screen.width = 800; Screen.height = 480;
 			Input.Reset();
 			random = new System.Random(1);
@@ -107,8 +108,12 @@ namespace UnityEngine
 			Load(scene);
 		}
 
+		/// <summary>
+		/// One frame; none runs while the app is in the background.
+		/// </summary>
 		public static void Frame()
 		{
+			if (paused) return;
 			frameCount++;
 			double dt = FrameTime * Time.timeScale;
 			clock += dt;
@@ -153,9 +158,10 @@ namespace UnityEngine
 		/// <summary>
 		/// The app goes to the background (true) or comes back (false).
 		/// </summary>
-		public static void Pause(bool paused)
+		public static void Pause(bool pause)
 		{
-			Broadcast("OnApplicationPause", paused, false);
+			Broadcast("OnApplicationPause", pause, false);
+			paused = pause;
 		}
 
 		internal static void Later(Action answer)
@@ -169,9 +175,13 @@ namespace UnityEngine
 			else pendingLevel = name;
 		}
 
+		/// <summary>
+		/// OnApplicationQuit to all, then every live object goes, with its OnDisable.
+		/// </summary>
 		internal static void Quit()
 		{
 			Broadcast("OnApplicationQuit", null, false);
+			foreach (GameObject g in objects.ToArray()) if (g.transform.parent == null) DestroyNow(g);
 			hasQuit = true;
 		}
 
