@@ -287,6 +287,10 @@ public static class Scenes
 		return g;
 	}
 
+	/// <summary>
+	/// The bounce speeds and gravity let a plain bounce rise about 148 and a trampoline about 198,
+	/// so every level of the table can be won by touch.
+	/// </summary>
 	static GameObject Player()
 	{
 		GameObject g = Obj("BouncePlayer", null, 0, 0);
@@ -295,8 +299,8 @@ public static class Scenes
 		player.accelerationX = 0.2f;
 		player.deccelerationX = 0.1f;
 		player.neutralThreshold = 0.1f;
-		player.platformBounceSpeed = 4.4f;
-		player.trampolineBounceSpeed = 6f;
+		player.platformBounceSpeed = 7.6f;
+		player.trampolineBounceSpeed = 8.8f;
 		player.maxX = 2.5f;
 		player.minY = -5f;
 		player.gravity = 0.2f;
@@ -357,9 +361,13 @@ public static class Scenes
 		}
 		else if (item.StartsWith("bounceportal"))
 		{
+			// Each portal sits 60 (90 where the name says so) from the item's spot, along its axis,
+			// so a pair links the two sides of a wall or two floors.
 			float d = item.Contains("90") ? 90f : 60f;
-			float dx = item.Contains("vertical") ? 0f : d / 2, dy = item.Contains("horizontal") ? 0f : d / 2;
-			BouncePortalController a = Portal(g, "PortalA", -dx, -dy), b = Portal(g, "PortalB", dx, dy);
+			float dx = item.Contains("vertical") ? 0f : d, dy = item.Contains("horizontal") ? 0f : d;
+			// A diagonal "B" pair lies the other way from its "A" pair.
+			float flip = item.StartsWith("bounceportaldiagonal") && item[item.IndexOf('_') - 1] == 'b' ? -1f : 1f;
+			BouncePortalController a = Portal(g, "PortalA", -dx, -dy * flip), b = Portal(g, "PortalB", dx, dy * flip);
 			a.objPortalPair = b.gameObject;
 			b.objPortalPair = a.gameObject;
 		}

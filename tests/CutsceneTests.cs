@@ -42,7 +42,14 @@ public class CutsceneTests
 		game.Wait(0.3f);
 		Assert.True(shows("cutscene_1_1_eat2"));
 
-		WinLevel(game, 1, 30);
+		game.Play(1, 30);
+		game.Touch(700, 1.7f);
+		game.Wait(0.2f);
+		game.Touch(100, 1.9f);
+		game.Touch(700, 1f);
+		game.Wait(0.2f);
+		game.Touch(100, 0.2f);
+		game.Wait(0.6f);
 		Assert.Equal("Cutscene", game.Scene);
 		Assert.Equal(12, game.Data.cutsceneId);
 		game.Wait(11.3f);

@@ -20,10 +20,10 @@ public class GameplayTests
 	{
 		Game game = LevelOne();
 		Assert.Equal("0/2", Counter(game));
-		game.Touch(700, 0.7f);
-		game.Wait(1f);
+		game.Touch(700, 0.6f);
+		game.Wait(1.5f);
 		Assert.Equal("1/2", Counter(game));
-		game.Touch(100, 1.5f);
+		game.Touch(100, 1.4f);
 		game.Wait(2f);
 		Assert.Contains(1, game.Data.completedLevels);
 		Assert.Contains(2, game.Data.unlockedLevels);
@@ -44,13 +44,13 @@ public class GameplayTests
 		Assert.Equal(0f, game.Find("BouncePlayer(Clone)").transform.position.x);
 		Assert.Equal(1, game.Find("BounceGameController").GetComponent<BounceGameController>().deathCounter);
 
-		game.Touch(700, 0.7f);
-		game.Wait(1f);
-		game.Touch(100, 1.5f);
+		game.Touch(700, 0.6f);
+		game.Wait(1.5f);
+		game.Touch(100, 1.4f);
 		game.Wait(2f);
 		Assert.Contains("[analytics] event \"Death Count\" {Death at Level 1 = 1}", game.Printed);
 
-		game.Touch(700, 1.5f);
+		game.Touch(700, 0.6f);
 		game.Wait(2.5f);
 		Assert.Contains("Sound_Death", game.Printed);
 		Assert.Equal(1, game.Find("BounceGameController").GetComponent<BounceGameController>().deathCounter);
