@@ -4,8 +4,6 @@ using Xunit;
 
 public class CutsceneTests
 {
-	const string WorldPack = "com.fentaza.bounce.unlockworlds1";
-
 	static void WinLevel(Game game, int world, int level)
 	{
 		game.Play(world, level);
@@ -81,7 +79,7 @@ public class CutsceneTests
 		Assert.Equal(new[] { 1 }, game.Data.unlockedWorlds);
 		Assert.DoesNotContain("Bus Pass is Bought", game.Printed);
 
-		GoogleIAB.recordTestPurchase(WorldPack);
+		GoogleIAB.recordTestPurchase(Game.WorldPack);
 		OpenOffer(game);
 		Assert.Equal(Game.Say("unlockSuccess"), Game.Text(game.Child("transactionBox", "TextMesh")));
 		Assert.Contains("[analytics] event \"Bus Pass is Bought\"", game.Printed);

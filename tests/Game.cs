@@ -12,6 +12,8 @@ using Xunit;
 /// </summary>
 public class Game
 {
+	public const string WorldPack = "com.fentaza.bounce.unlockworlds1";
+
 	public readonly string folder;
 	public readonly StringWriter output = new StringWriter();
 

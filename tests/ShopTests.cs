@@ -48,7 +48,7 @@ public class ShopTests
 		Assert.False(game.Child("ShopController", "transactionBox").active);
 		Assert.Equal(new[] { 1 }, game.Data.unlockedWorlds);
 
-		GoogleIAB.recordTestPurchase("com.fentaza.bounce.unlockworlds1");
+		GoogleIAB.recordTestPurchase(Game.WorldPack);
 		game.Press("busPass");
 		game.Press("yes");
 		game.Wait(0.2f);
@@ -63,7 +63,7 @@ public class ShopTests
 	public void PurchaseManagerLooksUpProductsAndRefusesASecondPendingPurchase()
 	{
 		Game game = new Game();
-		const string id = "com.fentaza.bounce.unlockworlds1";
+		const string id = Game.WorldPack;
 		InAppManager manager = InAppManager.Instance;
 		int number;
 		string found;
