@@ -1520,9 +1520,9 @@ public class BounceGameController : MonoBehaviour {
 		//Level 73
 		tempItems = new List<BounceItemDetails>();
 		tempItems.Add(new BounceItemDetails("BouncePlatform", 120, -80));
-		tempItems.Add(new BounceItemDetails("BouncePlatformTrampoline",-90,-80) );
-		tempItems.Add(new BounceItemDetails("BouncePlatform", -60, -80) );
-		tempItems.Add(new BounceItemDetails("BouncePlatform", -30, -80) );
+		tempItems.Add(new BounceItemDetails("BouncePlatformTrampoline",90,-80) );
+		tempItems.Add(new BounceItemDetails("BouncePlatform", 60, -80) );
+		tempItems.Add(new BounceItemDetails("BouncePlatform", 30, -80) );
 		tempItems.Add(new BounceItemDetails("BouncePlatform", 0, -80) );
 		tempItems.Add(new BounceItemDetails("BouncePlatform", -30, -80) );
 		tempItems.Add(new BounceItemDetails("BouncePlatform", -60, -80) );
