@@ -92,7 +92,7 @@ public class BouncePlayerController : MonoBehaviour {
 					moveX = 0;
 				}
 				
-				if (moveX < maxX && moveX > -maxX) {
+				if (moveX < maxX && moveX > -maxX && (Input.acceleration.y > 0.25f || Input.acceleration.y < -0.25f)) {
 					moveX = -Input.acceleration.y * 5;
 				}
 			}

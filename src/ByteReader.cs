@@ -57,6 +57,9 @@ public class ByteReader
         // are skipped before a line starts.
         int max = mBuffer.Length;
 
+        // Skip a UTF-8 byte order mark at the start of the buffer
+        if (mOffset == 0 && max > 2 && mBuffer[0] == 0xEF && mBuffer[1] == 0xBB && mBuffer[2] == 0xBF) mOffset = 3;
+
         // Skip empty characters
         while (mOffset < max && mBuffer[mOffset] < 32) ++mOffset;
 

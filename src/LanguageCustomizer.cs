@@ -48,8 +48,7 @@ public class LanguageCustomizer : MonoBehaviour
                 fontSets[i] = Localization.instance.fonts[i];
 
                 // always have a font set to the default size, or it will go weird if user is transforming by script
-                if (i == 0)
-                    fontSizes[i] = this.gameObject.transform.localScale;
+                fontSizes[i] = this.gameObject.transform.localScale;
             }
         }
         // else use the override and set the array index to 0 (only one font used)

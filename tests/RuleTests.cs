@@ -55,5 +55,6 @@ public class RuleTests
 		List<BounceGameController.BounceLevelDetails> levels = game.Find("BounceGameController").GetComponent<BounceGameController>().levelDetails;
 		Assert.Equal(Enumerable.Range(1, 90), levels.Select(l => l.levelNum).OrderBy(n => n));
 		Assert.All(levels, l => Assert.Equal(l.targetAmt, l.targetVectors.Length));
+		Assert.All(levels, l => Assert.Equal(l.levelItems.Count, l.levelItems.Distinct().Count()));
 	}
 }

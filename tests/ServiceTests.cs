@@ -76,6 +76,9 @@ public class ServiceTests
 		Assert.Equal("Thank you!\nWorlds 2 and 3 are unlocked.", text.shownText);
 		Assert.Same(fonts[0], text.font);
 
+		loc.currentLanguage = "Other";
+		Assert.Equal(new Vector3(2f, 2f, 1f), label.transform.localScale);
+		loc.currentLanguage = "English";
 		customizer.fontSizes[1] = new Vector3(3f, 3f, 1f);
 		customizer.relativePositions[1] = new Vector3(0f, -10f, 0f);
 		loc.currentLanguage = "Other";
