@@ -31,8 +31,8 @@ public class BounceGameController : MonoBehaviour {
 		// Asks the platform for 60 frames per second.
 		Application.targetFrameRate = 60;
 		//Buttons
-		spriteMusic = uiPauseMenu.transform.Find("buttonPauseMusic").gameObject as GameObject;
-		spriteSound = uiPauseMenu.transform.Find("buttonPauseSound").gameObject as GameObject;
+		spriteMusic = uiPauseMenu.transform.Find("buttonPauseMusic").gameObject;
+		spriteSound = uiPauseMenu.transform.Find("buttonPauseSound").gameObject;
 
 		// The level table is built in Awake, so it exists before Start builds the first level.
 		InitializeLevelDetails();

@@ -72,7 +72,7 @@ public class ByteReader
             for (; ; ++end)
             {
                 if (end == max) break;
-                int c = (int)mBuffer[end];
+                int c = mBuffer[end];
                 if (c == '\n' || c == '\r') break;
             }
 

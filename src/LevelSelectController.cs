@@ -83,7 +83,7 @@ public class LevelSelectController : MonoBehaviour {
 			}
 			
 			// Button i goes to levelSelectVectors[i], so that array needs at least 30 entries.
-			buttonsLevelSelect.Add((GameObject) Instantiate(buttonLevelSelect, levelSelectVectors[(i)], Quaternion.Euler(0, 0, 0)));
+			buttonsLevelSelect.Add((GameObject) Instantiate(buttonLevelSelect, levelSelectVectors[i], Quaternion.Euler(0, 0, 0)));
 		}
 	}
 	
