@@ -392,7 +392,6 @@ public class BounceGameController : MonoBehaviour {
 		// The table is rebuilt from scratch on every Awake, so level data lives only in code and
 		// is the same for every session.
 		levelDetails = new List<BounceLevelDetails>();
-		int level = 1;
 
 		//Level 1
 		tempItems = new List<BounceItemDetails>();
@@ -408,7 +407,7 @@ public class BounceGameController : MonoBehaviour {
 		// start x and y.
 		levelDetails.Add( new BounceLevelDetails(1, 2, 0, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 
 		//Level 2
 		tempItems = new List<BounceItemDetails>();
@@ -421,7 +420,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 30, -50) );
 		levelDetails.Add( new BounceLevelDetails(2, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 3
 		tempItems = new List<BounceItemDetails>();
@@ -433,7 +432,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(3, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 
 		//Level 4
 		tempItems = new List<BounceItemDetails>();
@@ -446,7 +445,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(4, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 5
 		tempItems = new List<BounceItemDetails>();
@@ -459,7 +458,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(5, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 6
 		tempItems = new List<BounceItemDetails>();
@@ -472,7 +471,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(6, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,-40,0), new Vector3(-90,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 7
 		tempItems = new List<BounceItemDetails>();
@@ -486,7 +485,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(7, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 8
 		tempItems = new List<BounceItemDetails>();
@@ -501,7 +500,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(8, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems ,} ); level++;
+			levelItems=tempItems ,} );
 		
 		//Level 9
 		tempItems = new List<BounceItemDetails>();
@@ -513,7 +512,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(9, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 10
 		tempItems = new List<BounceItemDetails>();
@@ -525,7 +524,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(10, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 
 		
 		
@@ -538,7 +537,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(11, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,20,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 12
 		tempItems = new List<BounceItemDetails>();
@@ -550,7 +549,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(12, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 13
 		tempItems = new List<BounceItemDetails>();
@@ -563,7 +562,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(13, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 14
 		tempItems = new List<BounceItemDetails>();
@@ -576,7 +575,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(14, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0), new Vector3(0,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 15
 		tempItems = new List<BounceItemDetails>();
@@ -588,7 +587,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(15, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0), new Vector3(0,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 16
 		tempItems = new List<BounceItemDetails>();
@@ -600,7 +599,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(16, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 17
 		tempItems = new List<BounceItemDetails>();
@@ -613,7 +612,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(17, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 18
 		tempItems = new List<BounceItemDetails>();
@@ -626,7 +625,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(18, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 19
 		tempItems = new List<BounceItemDetails>();
@@ -640,7 +639,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(19, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 20
 		tempItems = new List<BounceItemDetails>();
@@ -653,7 +652,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(20, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0), new Vector3(0,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 21
 		tempItems = new List<BounceItemDetails>();
@@ -666,7 +665,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(21, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,20,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 22
 		tempItems = new List<BounceItemDetails>();
@@ -678,7 +677,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(22, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,20,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 23
 		tempItems = new List<BounceItemDetails>();
@@ -692,7 +691,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(23, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 24
 		tempItems = new List<BounceItemDetails>();
@@ -705,7 +704,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(24, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 25
 		tempItems = new List<BounceItemDetails>();
@@ -718,7 +717,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(25, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 26
 		tempItems = new List<BounceItemDetails>();
@@ -733,7 +732,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(26, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 27
 		tempItems = new List<BounceItemDetails>();
@@ -748,7 +747,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(27, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 28
 		tempItems = new List<BounceItemDetails>();
@@ -764,7 +763,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(28, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,20,0), new Vector3(-120,20,0), new Vector3(0,40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 29
 		tempItems = new List<BounceItemDetails>();
@@ -780,7 +779,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(29, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,-40,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 30
 		tempItems = new List<BounceItemDetails>();
@@ -797,7 +796,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(30, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0), new Vector3(0,-40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 31
 		tempItems = new List<BounceItemDetails>();
@@ -816,7 +815,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 30, -50) );
 		levelDetails.Add( new BounceLevelDetails(31, 2, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,50,0), new Vector3(-90,50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 32
 		tempItems = new List<BounceItemDetails>();
@@ -834,7 +833,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(32, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,40,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 33
 		tempItems = new List<BounceItemDetails>();
@@ -845,7 +844,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(33, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 34
 		tempItems = new List<BounceItemDetails>();
@@ -867,7 +866,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(34, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,50,0), new Vector3(-90,50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 35
 		tempItems = new List<BounceItemDetails>();
@@ -887,7 +886,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(35, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 36
 		tempItems = new List<BounceItemDetails>();
@@ -899,7 +898,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", -120, -50) );
 		levelDetails.Add( new BounceLevelDetails(36, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 37
 		tempItems = new List<BounceItemDetails>();
@@ -925,7 +924,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 60, -50) );
 		levelDetails.Add( new BounceLevelDetails(37, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,50,0), new Vector3(-90,50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 38
 		tempItems = new List<BounceItemDetails>();
@@ -949,7 +948,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(38, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,50,0), new Vector3(-90,50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 39
 		tempItems = new List<BounceItemDetails>();
@@ -974,7 +973,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(39, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 40
 		tempItems = new List<BounceItemDetails>();
@@ -986,7 +985,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", -120, -50) );
 		levelDetails.Add( new BounceLevelDetails(40, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 41
 		tempItems = new List<BounceItemDetails>();
@@ -1001,7 +1000,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 75, 0) );
 		levelDetails.Add( new BounceLevelDetails(41, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,50,0), new Vector3(-120,50,0), new Vector3(0,50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 42
 		tempItems = new List<BounceItemDetails>();
@@ -1017,7 +1016,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 75, 0) );
 		levelDetails.Add( new BounceLevelDetails(42, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,50,0), new Vector3(-120,50,0), new Vector3(0,50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 43
 		tempItems = new List<BounceItemDetails>();
@@ -1046,7 +1045,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(43, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 44
 		tempItems = new List<BounceItemDetails>();
@@ -1059,7 +1058,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", -120, -50) );
 		levelDetails.Add( new BounceLevelDetails(44, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 45
 		tempItems = new List<BounceItemDetails>();
@@ -1071,7 +1070,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", -120, -50) );
 		levelDetails.Add( new BounceLevelDetails(45, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 46
 		tempItems = new List<BounceItemDetails>();
@@ -1087,7 +1086,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleDiagonal", 100, 20) );
 		levelDetails.Add( new BounceLevelDetails(46, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 47
 		tempItems = new List<BounceItemDetails>();
@@ -1132,7 +1131,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(48, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 49
 		tempItems = new List<BounceItemDetails>();
@@ -1143,7 +1142,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, 0) );
 		levelDetails.Add( new BounceLevelDetails(49, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 50
 		tempItems = new List<BounceItemDetails>();
@@ -1154,7 +1153,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", -120, -50) );
 		levelDetails.Add( new BounceLevelDetails(50, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 51
 		tempItems = new List<BounceItemDetails>();
@@ -1175,7 +1174,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 120, -50) );
 		levelDetails.Add( new BounceLevelDetails(51, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 52
 		tempItems = new List<BounceItemDetails>();
@@ -1201,7 +1200,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_3", 30, -50) );
 		levelDetails.Add( new BounceLevelDetails(52, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,50,0), new Vector3(-120,50,0), new Vector3(0,-20,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 53
 		tempItems = new List<BounceItemDetails>();
@@ -1229,7 +1228,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(53, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 54
 		tempItems = new List<BounceItemDetails>();
@@ -1241,7 +1240,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 0, -60) );
 		levelDetails.Add( new BounceLevelDetails(54, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 55
 		tempItems = new List<BounceItemDetails>();
@@ -1257,7 +1256,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleDiagonal", 100, 20) );
 		levelDetails.Add( new BounceLevelDetails(55, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 56
 		tempItems = new List<BounceItemDetails>();
@@ -1285,7 +1284,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_1", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(56, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)},
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 57
 		tempItems = new List<BounceItemDetails>();
@@ -1297,7 +1296,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 0, -60) );
 		levelDetails.Add( new BounceLevelDetails(57, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 58
 		tempItems = new List<BounceItemDetails>();
@@ -1313,7 +1312,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleDiagonal", 100, 20) );
 		levelDetails.Add( new BounceLevelDetails(58, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 59
 		tempItems = new List<BounceItemDetails>();
@@ -1356,7 +1355,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceCosmetic_2", 90, -50) );
 		levelDetails.Add( new BounceLevelDetails(60, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(90,80,0), new Vector3(120,-50,0), new Vector3(-90,80,0), new Vector3(-120,-50,0)}, 
-			levelItems=tempItems} ); level++;
+			levelItems=tempItems} );
 		
 		//Level 61
 		tempItems = new List<BounceItemDetails>();
@@ -1367,7 +1366,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalHorizontal60A", 0, 0));
 		levelDetails.Add( new BounceLevelDetails(61, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,0,0), new Vector3(-120,0,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 62
 		tempItems = new List<BounceItemDetails>();
@@ -1376,7 +1375,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalA", 0, 0));
 		levelDetails.Add( new BounceLevelDetails(62, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 63
 		tempItems = new List<BounceItemDetails>();
@@ -1389,7 +1388,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalDiagonal90B_2", 0, 20));
 		levelDetails.Add( new BounceLevelDetails(63, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 64
 		tempItems = new List<BounceItemDetails>();
@@ -1401,7 +1400,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalD", 90, 0));
 		levelDetails.Add( new BounceLevelDetails(64, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 65
 		tempItems = new List<BounceItemDetails>();
@@ -1414,7 +1413,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, 40));
 		levelDetails.Add( new BounceLevelDetails(65, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 
 		//Level 66
 		tempItems = new List<BounceItemDetails>();
@@ -1430,7 +1429,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, 40) );
 		levelDetails.Add( new BounceLevelDetails(66, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 
 		//Level 67
 		tempItems = new List<BounceItemDetails>();
@@ -1445,7 +1444,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, -40) );
 		levelDetails.Add( new BounceLevelDetails(67, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 68
 		tempItems = new List<BounceItemDetails>();
@@ -1457,7 +1456,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, 40));
 		levelDetails.Add( new BounceLevelDetails(68, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 69
 		tempItems = new List<BounceItemDetails>();
@@ -1468,7 +1467,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleDiagonal", 100, -60));
 		levelDetails.Add( new BounceLevelDetails(69, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 70
 		tempItems = new List<BounceItemDetails>();
@@ -1486,7 +1485,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, 80) );
 		levelDetails.Add( new BounceLevelDetails(70, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 71
 		tempItems = new List<BounceItemDetails>();
@@ -1504,7 +1503,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, 20) );
 		levelDetails.Add( new BounceLevelDetails(71, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(120,-40,0), new Vector3(-120,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 72
 		tempItems = new List<BounceItemDetails>();
@@ -1515,7 +1514,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalA", 0, 0));
 		levelDetails.Add( new BounceLevelDetails(72, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 73
 		tempItems = new List<BounceItemDetails>();
@@ -1533,7 +1532,7 @@ public class BounceGameController : MonoBehaviour {
 		CreateVerticalObstacle(60);
 		levelDetails.Add( new BounceLevelDetails(73, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 74
 		tempItems = new List<BounceItemDetails>();
@@ -1544,7 +1543,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalA", 0, 0));
 		levelDetails.Add( new BounceLevelDetails(74, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 75
 		tempItems = new List<BounceItemDetails>();
@@ -1557,7 +1556,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalD", 120, 40));
 		levelDetails.Add( new BounceLevelDetails(75, 4, -90, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(30,-40,0), new Vector3(-30,-40,0), new Vector3(-30,40,0), new Vector3(30,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 76
 		tempItems = new List<BounceItemDetails>();
@@ -1573,7 +1572,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, 40) );
 		levelDetails.Add( new BounceLevelDetails(76, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 77
 		tempItems = new List<BounceItemDetails>();
@@ -1587,7 +1586,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, 0))
 			;levelDetails.Add( new BounceLevelDetails(77, 4, -120, 0) 
 		                      { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 78
 		tempItems = new List<BounceItemDetails>();
@@ -1602,7 +1601,7 @@ public class BounceGameController : MonoBehaviour {
 		CreateVerticalObstacle(60);
 		levelDetails.Add( new BounceLevelDetails(78, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 79
 		tempItems = new List<BounceItemDetails>();
@@ -1626,7 +1625,7 @@ public class BounceGameController : MonoBehaviour {
 		CreateVerticalObstacle(0);
 		levelDetails.Add( new BounceLevelDetails(79, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 80
 		tempItems = new List<BounceItemDetails>();
@@ -1641,7 +1640,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, -40))
 			;levelDetails.Add( new BounceLevelDetails(80, 4, -90, 0) 
 		                      { targetVectors=new Vector3[] {new Vector3(30,-40,0), new Vector3(-30,-40,0), new Vector3(-30,40,0), new Vector3(30,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 81
 		tempItems = new List<BounceItemDetails>();
@@ -1659,7 +1658,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalVerticalB", 90, 30));
 		levelDetails.Add( new BounceLevelDetails(81, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(60,-40,0), new Vector3(-60,-40,0), new Vector3(0,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 82
 		tempItems = new List<BounceItemDetails>();
@@ -1674,7 +1673,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", -100, 40));
 		levelDetails.Add( new BounceLevelDetails(82, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,40,0), new Vector3(-120,-40,0), new Vector3(-120,40,0), new Vector3(120,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 83
 		tempItems = new List<BounceItemDetails>();
@@ -1687,7 +1686,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BouncePortalDiagonal90B_2", 0, 40));
 		levelDetails.Add( new BounceLevelDetails(83, 4, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(30,-40,0), new Vector3(-30,-40,0), new Vector3(-30,40,0), new Vector3(30,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 84
 		tempItems = new List<BounceItemDetails>();
@@ -1713,7 +1712,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleStatic", 60, -60));
 		levelDetails.Add( new BounceLevelDetails(84, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0), new Vector3(0,-60,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 85
 		tempItems = new List<BounceItemDetails>();
@@ -1733,7 +1732,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, 40));
 		levelDetails.Add( new BounceLevelDetails(85, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(60,-40,0), new Vector3(-60,-40,0), new Vector3(0,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 86
 		tempItems = new List<BounceItemDetails>();
@@ -1748,7 +1747,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, 0));
 		levelDetails.Add( new BounceLevelDetails(86, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(30,-40,0), new Vector3(-30,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 87
 		tempItems = new List<BounceItemDetails>();
@@ -1778,7 +1777,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", -100, 40));
 		levelDetails.Add( new BounceLevelDetails(87, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(120,-40,0), new Vector3(-120,-40,0), new Vector3(0,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 88
 		tempItems = new List<BounceItemDetails>();
@@ -1800,7 +1799,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleVertical", 60, 20));
 		levelDetails.Add( new BounceLevelDetails(88, 3, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(60,-40,0), new Vector3(-60,-40,0), new Vector3(0,40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 89
 		tempItems = new List<BounceItemDetails>();
@@ -1815,7 +1814,7 @@ public class BounceGameController : MonoBehaviour {
 		tempItems.Add(new BounceItemDetails("BounceObstacleHorizontal", 100, -20));
 		levelDetails.Add( new BounceLevelDetails(89, 2, -120, 0) 
 		                 { targetVectors=new Vector3[] {new Vector3(30,-40,0), new Vector3(-30,-40,0)},
-			levelItems=tempItems}); level++;
+			levelItems=tempItems});
 		
 		//Level 90
 		tempItems = new List<BounceItemDetails>();
