@@ -169,7 +169,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonStart()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			SplashScreenStart();
 		}
@@ -177,7 +177,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonShop()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			Application.LoadLevel("Shop");
 		}
@@ -185,7 +185,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonCrate1()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			SocialReward(1);
 		}
@@ -193,7 +193,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonCrate2()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			SocialReward(2);
 		}
@@ -201,7 +201,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonCrate3()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			SocialReward(3);
 		}
@@ -209,7 +209,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonSkin()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			ToggleSkin();
 		}
@@ -217,7 +217,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonCredits()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			Application.LoadLevel("Credits");
 		}
@@ -225,7 +225,7 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonShare()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			objShareDialogBox.SetActiveRecursively(true);
 		}
@@ -442,18 +442,18 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonMusic()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			if (AudioController.GetCategoryVolume("Music") > 0.5f)
 			{
 				AudioController.SetCategoryVolume("Music", 0f);
-				gameData.GetComponent<GameData>().optionMusicIsOn = false;
+				gameData.optionMusicIsOn = false;
 				spriteMusic.GetComponent<tk2dSprite>().spriteId = spriteMusic.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("button_music_off");
 			}
 			else
 			{
 				AudioController.SetCategoryVolume("Music", 1f);
-				gameData.GetComponent<GameData>().optionMusicIsOn = true;
+				gameData.optionMusicIsOn = true;
 				spriteMusic.GetComponent<tk2dSprite>().spriteId = spriteMusic.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("button_music");
 			}
 			EventsManager.DataSaveData();
@@ -462,18 +462,18 @@ public class SplashScreenController : MonoBehaviour
 	
 	private void OnButtonSound()
 	{
-		if (!objShareDialogBox.active && !objShareResultBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
+		if (!objShareDialogBox.active && !objShareResultBox.active && !objSocialDialogBox.active)
 		{
 			if (AudioController.GetCategoryVolume("Sound") > 0.5f)
 			{
 				AudioController.SetCategoryVolume("Sound", 0f);
-				gameData.GetComponent<GameData>().optionSoundIsOn = false;
+				gameData.optionSoundIsOn = false;
 				spriteSound.GetComponent<tk2dSprite>().spriteId = spriteSound.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("button_sound_off");
 			}
 			else
 			{
 				AudioController.SetCategoryVolume("Sound", 1f);
-				gameData.GetComponent<GameData>().optionSoundIsOn = true;
+				gameData.optionSoundIsOn = true;
 				spriteSound.GetComponent<tk2dSprite>().spriteId = spriteSound.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("button_sound");
 			}
 			EventsManager.DataSaveData();
