@@ -124,12 +124,12 @@ public class AnalyticsController : MonoBehaviour
     {
         Dictionary<string, string> eventParam = new Dictionary<string, string>(90);
 
-        string retain = "Death at Level " + lvl.ToString();
+        string key = "Death at Level " + lvl.ToString();
 
-        eventParam.Add(retain, count.ToString());
-        eventParam.TryGetValue(retain, out debugOutput);
+        eventParam.Add(key, count.ToString());
+        eventParam.TryGetValue(key, out debugOutput);
 
-        Debug.Log("Player's amount of " + retain + " is " + count);
+        Debug.Log("Player's amount of " + key + " is " + count);
 
         FlurryAndroid.logEvent("Death Count", eventParam, false);
     }
